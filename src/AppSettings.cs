@@ -51,8 +51,7 @@ namespace Framework
 
                     SaveSetting();
 
-                    // Returned even when saving failed, since SaveSetting swallows errors. The new
-                    // item stays in the cache.
+                    // If saving fails, SaveSetting throws. The new item stays in the cache.
                     return a_Default;
                 }
 
@@ -71,8 +70,8 @@ namespace Framework
         {
             lock ( s_Lock )
             {
-                // The first call caches the list. A missing, empty or unreadable file caches an
-                // empty list, so the file is not read again in this process.
+                // The first call caches the list. A missing or empty file caches an empty list, so
+                // the file is not read again in this process. A file that can't be read throws.
                 s_SettingItemList = LoadSettings();
 
                 // 根据键查找设置项目
@@ -145,9 +144,10 @@ namespace Framework
                         }
                     }
                 }
-                catch ( Exception )
+                catch ( Exception Error ) when ( !( Error is IOException || Error is UnauthorizedAccessException ) )
                 {
                     // Outside a debugger the error is swallowed and the caller gets an empty list.
+                    // A locked or unreadable file throws instead, so its settings aren't saved over.
                     if ( Debugger.IsAttached ) Debugger.Break();
                 }
             }
@@ -174,7 +174,7 @@ namespace Framework
 
                 // CreateNew fails if the file still exists, so the delete above must come first.
                 // If the write fails after the delete, the file is gone while the cache keeps the
-                // values.
+                // values, and the error reaches the caller.
                 using ( FileStream OpenedFile = File.Open( FullPath, FileMode.CreateNew, FileAccess.Write ) )
                 {
                     // Serializes the shared cache, so callers must hold s_Lock and have loaded the
@@ -186,6 +186,7 @@ namespace Framework
             catch ( Exception )
             {
                 if ( Debugger.IsAttached ) Debugger.Break();
+                throw;
             }
         }
     }

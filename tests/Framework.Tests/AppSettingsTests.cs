@@ -74,6 +74,21 @@ namespace Framework.Tests
         }
 
         [Fact]
+        public void LockedFileOnFirstLoadFailsSetAndKeepsStoredValues()
+        {
+            AppSettings.Set( "Name", "Alice" );
+            Restart();
+
+            using ( File.Open( s_SettingsFile, FileMode.Open, FileAccess.ReadWrite, FileShare.None ) )
+            {
+                Assert.Throws<IOException>( () => AppSettings.Set( "Other", "x" ) );
+            }
+
+            Assert.Equal( "Alice", AppSettings.GetOrDefault<string>( "Name" ) );
+            Assert.Contains( "Alice", File.ReadAllText( s_SettingsFile ) );
+        }
+
+        [Fact]
         public void ValueLongerThanReadBufferReadsBackWhole()
         {
             string Value = new string( 'x', 40000 );
